@@ -48,6 +48,14 @@ namespace ScriptDotNet
             return method.Invoke(obj, objs.ToArray());
         }
 
+        /// <summary>
+        /// A call with nothing before it calls the script function of that name.
+        /// </summary>
+        public override object evaluate(ScriptContext Context)
+        {
+            return ((Function)Context.Lookup(idn.IdName)).Call(Context, alo.Nodes.Select(e => e.evaluate(Context)).ToArray());
+        }
+
         #region SYMBOL Members
 
         public override string yyname

@@ -160,6 +160,8 @@ using Tools;
   /// </summary>
   internal class BreakStatment : Statement {
     public BreakStatment(Parser yyq) : base(yyq)  {}
+
+    public override void Execute(ScriptContext Context) { Context.jump = this; }
   }
 
   /**
