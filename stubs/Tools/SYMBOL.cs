@@ -28,7 +28,5 @@ namespace Tools
             yytext = yyl.yytext;
             yyline = yyl.yyline;
         }
-
-        public override string yyname { get { return "TOKEN"; } }
     }
 }
