@@ -41,7 +41,6 @@ namespace ScriptDotNet
             Context.calls.Pop();
             object result = Context.jump is ReturnStatement ? Context.result : null;
             Context.jump = null;
-            Context.result = null;
             return result;
         }
 
