@@ -68,6 +68,12 @@ namespace ScriptDotNet
                         msrc = f.GetValue(src);
                     }
                     ((ResolvingMemberExpression)me).SetValue(Context, mtype, msrc, value);
+                    // A struct member was read as a boxed copy and changed there: store it back.
+                    if (mtype.IsValueType)
+                    {
+                        if (f == null) type.GetProperty(((ResolvingMemberExpression)me).GetBaseName()).SetValue(src, msrc, null);
+                        else f.SetValue(src, msrc);
+                    }
                 }
                 else if (me is ArrayMemberExpression)
                 {

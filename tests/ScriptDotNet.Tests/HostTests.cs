@@ -8,11 +8,17 @@ namespace ScriptDotNet.Tests
 {
     public class HostTests
     {
+        public struct Spot
+        {
+            public int X;
+        }
+
         public class Host
         {
             public string Name = "host";
             public int Count { get; set; }
             public Host Inner;
+            public Spot Pos;
             public List<object> Items = new List<object> { 1.0, "two" };
 
             public double Add(double a, double b)
@@ -26,7 +32,7 @@ namespace ScriptDotNet.Tests
         {
             Host host = new Host { Count = 3, Inner = new Host { Name = "inner" } };
             Script s = Script.Compile("n = host.Name; c = host.Count; inner = host.Inner.Name; item = host.Items[1];"
-                + " host.Name = \"done\"; host.Count = 7; host.Inner.Name = \"changed\"; host.Items[0] = 5;"
+                + " host.Name = \"done\"; host.Count = 7; host.Inner.Name = \"changed\"; host.Items[0] = 5; host.Inner.Pos.X = 4;"
                 + " sum = host.Add(2, 3); same = host.Count == 7;"
                 + " arr = [1, \"x\", true]; first = arr[0]; arr[1] = \"y\"; second = arr[1];");
             s.AddObject("host", host);
@@ -39,6 +45,7 @@ namespace ScriptDotNet.Tests
             Assert.Equal(7, host.Count);
             Assert.Equal("changed", host.Inner.Name);
             Assert.Equal(5.0, host.Items[0]);
+            Assert.Equal(4, host.Inner.Pos.X);
             Assert.Equal(5.0, s.Lookup("sum"));
             Assert.Equal(true, s.Lookup("same"));
             Assert.Equal(1.0, s.Lookup("first"));
