@@ -55,10 +55,11 @@ namespace ScriptDotNet
                 {
                     Type mtype = null;
                     Object msrc = null;
+                    PropertyInfo p = null;
                     FieldInfo f = type.GetField(((ResolvingMemberExpression)me).GetBaseName());
                     if (f == null)
                     {
-                        PropertyInfo p = type.GetProperty(((ResolvingMemberExpression)me).GetBaseName());
+                        p = type.GetProperty(((ResolvingMemberExpression)me).GetBaseName());
                         mtype = p.PropertyType;
                         msrc = p.GetValue(src, null);
                     }
@@ -71,7 +72,7 @@ namespace ScriptDotNet
                     // A struct member was read as a boxed copy and changed there: store it back.
                     if (mtype.IsValueType)
                     {
-                        if (f == null) type.GetProperty(((ResolvingMemberExpression)me).GetBaseName()).SetValue(src, msrc, null);
+                        if (f == null) p.SetValue(src, msrc, null);
                         else f.SetValue(src, msrc);
                     }
                 }
