@@ -7,10 +7,10 @@ namespace ScriptDotNet
     {
         /// <summary>
         /// This node adds no evaluation of its own. The wrapped expression goes to the Expression
-        /// base constructor as JsProg, and evaluation comes from that base.
+        /// base constructor, and evaluation comes from that base.
         /// </summary>
         public Condition(Tools.Parser yyp, Expression exp)
-            : base(yyp, (JsProg)exp)
+            : base(yyp, exp)
         {
 
         }

@@ -11,11 +11,11 @@ namespace ScriptDotNet
         ParameterListOpt parameters;
         JsProg body;
 
-        public Function(Tools.Parser yyp, Identifier name, JsProg parameters, JsProg body)
+        public Function(Tools.Parser yyp, Identifier name, ParameterListOpt parameters, JsProg body)
             : base(yyp)
         {
             this.name = name.yytext;
-            this.parameters = (ParameterListOpt)parameters;
+            this.parameters = parameters;
             this.body = body;
         }
 

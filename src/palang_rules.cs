@@ -7,11 +7,10 @@ using Tools;
   internal class JsProg_1 : JsProg {
     /// <summary>
     /// StackAt(0) is the top of the parser stack, which holds the rightmost symbol of the rule
-    /// being reduced. StackAt(n) reaches n symbols further left. The inner cast throws
-    /// InvalidCastException if the slot holds another symbol type, and the outer cast passes the
-    /// node on as JsProg.
+    /// being reduced. StackAt(n) reaches n symbols further left. The cast throws
+    /// InvalidCastException if the slot holds another symbol type.
     /// </summary>
-    public JsProg_1(Parser yyq) : base(yyq, (JsProg)((Prog)yyq.StackAt(0).m_value))  {}
+    public JsProg_1(Parser yyq) : base(yyq, (Prog)yyq.StackAt(0).m_value)  {}
   }
 
   /**
@@ -22,7 +21,7 @@ using Tools;
     /// Element sits one slot below the top and Prog is on top, so the head element comes before the
     /// rest of the program.
     /// </summary>
-    public Prog_1(Parser yyq) : base(yyq, (JsProg)((Element)yyq.StackAt(1).m_value), (JsProg)((Prog)yyq.StackAt(0).m_value))  {}
+    public Prog_1(Parser yyq) : base(yyq, (Element)yyq.StackAt(1).m_value, (Prog)yyq.StackAt(0).m_value)  {}
   }
 
   /* REDUCTIONS FOR CLASS Function */
@@ -35,13 +34,13 @@ using Tools;
     /// Slots count back from the CompoundStatement: ")" is 1, ParameterListOpt 2, "(" 3, Identifier
     /// 4 and the keyword 5. Adding or removing a symbol in the rule shifts every index.
     /// </summary>
-    public Function_1(Parser yyq) : base(yyq, (Identifier)yyq.StackAt(4).m_value, (JsProg)((ParameterListOpt)yyq.StackAt(2).m_value), (JsProg)((CompoundStatement)yyq.StackAt(0).m_value))  {}
+    public Function_1(Parser yyq) : base(yyq, (Identifier)yyq.StackAt(4).m_value, (ParameterListOpt)yyq.StackAt(2).m_value, (CompoundStatement)yyq.StackAt(0).m_value)  {}
   }
   /**
    * Element -> Statement
    */
   internal class Element_1 : Element {
-    public Element_1(Parser yyq) : base(yyq, (JsProg)((Statement)yyq.StackAt(0).m_value))  {}
+    public Element_1(Parser yyq) : base(yyq, (Statement)yyq.StackAt(0).m_value)  {}
   }
 
   /* REDUCTIONS FOR CLASS ParameterListOpt */
@@ -106,14 +105,14 @@ using Tools;
     /// <summary>
     /// A null else branch marks an if without else.
     /// </summary>
-    public IfStatement_1(Parser yyq) : base(yyq, (JsProg)((Condition)yyq.StackAt(1).m_value), (JsProg)((Statement)yyq.StackAt(0).m_value), (JsProg)null)  {}
+    public IfStatement_1(Parser yyq) : base(yyq, (Condition)yyq.StackAt(1).m_value, (Statement)yyq.StackAt(0).m_value, null)  {}
   }
 
   /**
    * IfStatement -> if ( Condition ) Statement else Statement
    */
   internal class IfStatement_2 : IfStatement {
-    public IfStatement_2(Parser yyq) : base(yyq, (JsProg)((Condition)yyq.StackAt(3).m_value), (JsProg)((Statement)yyq.StackAt(2).m_value), (JsProg)((Statement)yyq.StackAt(0).m_value))  {}
+    public IfStatement_2(Parser yyq) : base(yyq, (Condition)yyq.StackAt(3).m_value, (Statement)yyq.StackAt(2).m_value, (Statement)yyq.StackAt(0).m_value)  {}
   }
 
   /* REDUCTIONS FOR CLASS WhileStatement */
@@ -122,7 +121,7 @@ using Tools;
    * WhileStatement -> while ( Condition ) Statement
    */
   internal class WhileStatement_1 : WhileStatement {
-    public WhileStatement_1(Parser yyq) : base(yyq, (JsProg)((Condition)yyq.StackAt(1).m_value), (JsProg)((Statement)yyq.StackAt(0).m_value))  {}
+    public WhileStatement_1(Parser yyq) : base(yyq, (Condition)yyq.StackAt(1).m_value, (Statement)yyq.StackAt(0).m_value)  {}
   }
 
   /* REDUCTIONS FOR CLASS ForStatement */
@@ -135,7 +134,7 @@ using Tools;
     /// Counting back from the body: ")" is 1, the third ExpressionOpt 2, ";" 3, the second 4, ";" 5
     /// and the first 6.
     /// </summary>
-    public ForStatement_1(Parser yyq) : base(yyq, (JsProg)((ExpressionOpt)yyq.StackAt(6).m_value), (JsProg)((ExpressionOpt)yyq.StackAt(4).m_value), (JsProg)((ExpressionOpt)yyq.StackAt(2).m_value), (JsProg)((Statement)yyq.StackAt(0).m_value))  {}
+    public ForStatement_1(Parser yyq) : base(yyq, (ExpressionOpt)yyq.StackAt(6).m_value, (ExpressionOpt)yyq.StackAt(4).m_value, (ExpressionOpt)yyq.StackAt(2).m_value, (Statement)yyq.StackAt(0).m_value)  {}
   }
 
   /* REDUCTIONS FOR CLASS Statement */
@@ -144,14 +143,14 @@ using Tools;
    * Statement -> CompoundStatement
    */
   internal class Statement_1 : Statement {
-    public Statement_1(Parser yyq) : base(yyq, (JsProg)((CompoundStatement)yyq.StackAt(0).m_value))  {}
+    public Statement_1(Parser yyq) : base(yyq, (CompoundStatement)yyq.StackAt(0).m_value)  {}
   }
 
   /**
    * Statement -> Expression ;
    */
   internal class Statement_2 : Statement {
-    public Statement_2(Parser yyq) : base(yyq, (JsProg)((Expression)yyq.StackAt(1).m_value))  {}
+    public Statement_2(Parser yyq) : base(yyq, (Expression)yyq.StackAt(1).m_value)  {}
   }
 
   /// <summary>
@@ -184,7 +183,7 @@ using Tools;
    * ReturnStatement -> return ExpressionOpt ;
    */
   internal class ReturnStatement_1 : ReturnStatement {
-    public ReturnStatement_1(Parser yyq) : base(yyq, (JsProg)((ExpressionOpt)yyq.StackAt(1).m_value))  {}
+    public ReturnStatement_1(Parser yyq) : base(yyq, (ExpressionOpt)yyq.StackAt(1).m_value)  {}
   }
 
   /* REDUCTIONS FOR CLASS VarStatement */
@@ -232,14 +231,14 @@ using Tools;
    * Expression -> ( Expression )
    */
   internal class Expression_1 : Expression {
-    public Expression_1(Parser yyq) : base(yyq, (JsProg)((Expression)yyq.StackAt(1).m_value))  {}
+    public Expression_1(Parser yyq) : base(yyq, (Expression)yyq.StackAt(1).m_value)  {}
   }
 
   /**
    * Expression -> UnaryExpression
    */
   internal class Expression_2 : Expression {
-    public Expression_2(Parser yyq) : base(yyq, (JsProg)((UnaryExpression)yyq.StackAt(0).m_value))  {}
+    public Expression_2(Parser yyq) : base(yyq, (UnaryExpression)yyq.StackAt(0).m_value)  {}
   }
 
   /**
@@ -405,10 +404,9 @@ using Tools;
    */
   internal class ConstExpression_2 : ConstExpression {
     /// <summary>
-    /// The cast to object matches the ConstExpression(Parser, object) constructor. The literal's
-    /// token text is stored as the constant.
+    /// The literal's token text is stored as the constant.
     /// </summary>
-    public ConstExpression_2(Parser yyq) : base(yyq, (object)((StringLiteral)yyq.StackAt(0).m_value).yytext)  {}
+    public ConstExpression_2(Parser yyq) : base(yyq, ((StringLiteral)yyq.StackAt(0).m_value).yytext)  {}
   }
 
   /**
@@ -428,14 +426,14 @@ using Tools;
     /// <summary>
     /// false and true are stored as boxed bool constants.
     /// </summary>
-    public ConstExpression_3(Parser yyq) : base(yyq, (object)false)  {}
+    public ConstExpression_3(Parser yyq) : base(yyq, false)  {}
   }
 
   /**
    * ConstExpression -> true
    */
   internal class ConstExpression_4 : ConstExpression {
-    public ConstExpression_4(Parser yyq) : base(yyq, (object)true)  {}
+    public ConstExpression_4(Parser yyq) : base(yyq, true)  {}
   }
 
   /**
