@@ -19,7 +19,7 @@ namespace ScriptDotNet
             Nodes.AddRange(al.Nodes);
         }
 
-        #region iParserHandler<out ParserType> Members
+        #region SYMBOL Members
 
         public override string yyname
         {

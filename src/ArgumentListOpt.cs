@@ -4,15 +4,15 @@ namespace ScriptDotNet
 {
     internal class ArgumentListOpt : ArgumentList
     {
-        public ArgumentListOpt(Tools.Parser yyp, ArgumentList pl) 
+        public ArgumentListOpt(Tools.Parser yyp, ArgumentList al) 
             : base(yyp)
         {
-            // Copies the node references of pl into this list in the same order. pl must not be
+            // Copies the node references of al into this list in the same order. al must not be
             // null.
-            Nodes.AddRange(pl.Nodes);
+            Nodes.AddRange(al.Nodes);
         }
 
-        #region iParserHandler<out ParserType> Members
+        #region SYMBOL Members
 
         public override string yyname
         {

@@ -66,14 +66,14 @@ namespace ScriptDotNet
                 val = pe.evaluate(Context);
             else
             {
-                Type Ttsrc = src.GetType();
+                Type srctype = src.GetType();
                 string name = ((IdnExpression)pe).IdName;               
-                FieldInfo f = Ttsrc.GetField(name);
+                FieldInfo f = srctype.GetField(name);
                 if (f != null) 
                     val = f.GetValue(src);
                 else
                 {
-                    PropertyInfo p = Ttsrc.GetProperty(name);
+                    PropertyInfo p = srctype.GetProperty(name);
                     val = p.GetValue(src, null);
                 }
             }

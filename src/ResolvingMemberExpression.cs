@@ -30,22 +30,22 @@ namespace ScriptDotNet
         /// <summary>
         /// Установить значение через аргумент a члена класса с рекурсивным доступом к объекту
         /// </summary>
-        public void SetValue(ScriptContext Context, Type val, object src, object value)
+        public void SetValue(ScriptContext Context, Type srctype, object src, object value)
         {   
             // Если старший операнд - имя пременной
             if (pe is IdnExpression)
             {
-                // val is null only on the outermost call, where the head names a script variable.
-                // Nested calls pass the member's declared type in val and its current value in
+                // srctype is null only on the outermost call, where the head names a script variable.
+                // Nested calls pass the member's declared type in srctype and its current value in
                 // src.
                 string name = ((IdnExpression)pe).IdName;
                 Type type;
-                if (val == null)
+                if (srctype == null)
                 {
                     type = Context.Lookup(GetBaseName()).GetType();
                     src = Context.Lookup(GetBaseName());
                 }
-                else type = val;
+                else type = srctype;
 
                 // For a further dot, the next member is read first and the assignment then
                 // recurses on it. Fields win over properties of the same name, and lookup uses the
@@ -106,7 +106,7 @@ namespace ScriptDotNet
         /// <summary>
         /// Получить значение типа через аргумент a члена класса с рекурсивным доступом к объекту
         /// </summary>
-        public object GetValue(ScriptContext Context, Type val, object src)
+        public object GetValue(ScriptContext Context, Type srctype, object src)
         {
             //Если старший операнд - имя переменной
             if (pe is IdnExpression)
@@ -115,12 +115,12 @@ namespace ScriptDotNet
                 // calls receive the type and object from their caller.
                 string name = ((IdnExpression)pe).IdName;
                 Type type;
-                if (val == null)
+                if (srctype == null)
                 {
                     type = Context.Lookup(GetBaseName()).GetType();
                     src = Context.Lookup(GetBaseName());
                 }
-                else type = val;
+                else type = srctype;
 
                 //извлечь значение из объекта, ссылка .
                 if (me is ResolvingMemberExpression)
