@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace ScriptDotNet
 {
     internal class ArgumentList : JsProg

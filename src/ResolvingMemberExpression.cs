@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Reflection;
 
 namespace ScriptDotNet
@@ -38,7 +37,6 @@ namespace ScriptDotNet
                 // srctype is null only on the outermost call, where the head names a script variable.
                 // Nested calls pass the member's declared type in srctype and its current value in
                 // src.
-                string name = ((IdnExpression)pe).IdName;
                 Type type;
                 if (srctype == null)
                 {
@@ -113,7 +111,6 @@ namespace ScriptDotNet
             {
                 // As in SetValue, the outermost call looks the head up in the context, and nested
                 // calls receive the type and object from their caller.
-                string name = ((IdnExpression)pe).IdName;
                 Type type;
                 if (srctype == null)
                 {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using ScriptDotNet;
 using Xunit;
 
 namespace ScriptDotNet.Tests
