@@ -99,7 +99,7 @@ using Tools;
   /* REDUCTIONS FOR CLASS IfStatement */
 
   /**
-   * IfStatement -> if ( Condition ) Statement
+   * IfStatement -> if Condition Statement
    */
   internal class IfStatement_1 : IfStatement {
     /// <summary>
@@ -109,7 +109,7 @@ using Tools;
   }
 
   /**
-   * IfStatement -> if ( Condition ) Statement else Statement
+   * IfStatement -> if Condition Statement else Statement
    */
   internal class IfStatement_2 : IfStatement {
     public IfStatement_2(Parser yyq) : base(yyq, (Condition)yyq.StackAt(3).m_value, (Statement)yyq.StackAt(2).m_value, (Statement)yyq.StackAt(0).m_value)  {}
@@ -118,7 +118,7 @@ using Tools;
   /* REDUCTIONS FOR CLASS WhileStatement */
 
   /**
-   * WhileStatement -> while ( Condition ) Statement
+   * WhileStatement -> while Condition Statement
    */
   internal class WhileStatement_1 : WhileStatement {
     public WhileStatement_1(Parser yyq) : base(yyq, (Condition)yyq.StackAt(1).m_value, (Statement)yyq.StackAt(0).m_value)  {}
@@ -198,7 +198,7 @@ using Tools;
   /* REDUCTIONS FOR CLASS Condition */
 
   /**
-   * Condition -> Expression
+   * Condition -> ( Expression )
    */
   internal class Condition_1 : Condition {
     public Condition_1(Parser yyq) : base(yyq, (Expression)yyq.StackAt(1).m_value)  {}
@@ -355,14 +355,14 @@ using Tools;
   }
 
   /**
-   * ResolvingMemberExpression -> MemberExpression . MemberExpression
+   * ResolvingMemberExpression -> PrimaryExpression . MemberExpression
    */
   internal class ResolvingMemberExpression_1 : ResolvingMemberExpression {
     public ResolvingMemberExpression_1(Parser yyq) : base(yyq, (PrimaryExpression)yyq.StackAt(2).m_value, (MemberExpression)yyq.StackAt(0).m_value)  {}
   }
 
   /**
-   * ArrayMemberExpression -> MemberExpression [ Expression ]
+   * ArrayMemberExpression -> PrimaryExpression [ Expression ]
    */
   internal class ArrayMemberExpression_1 : ArrayMemberExpression {
     /// <summary>
@@ -372,7 +372,7 @@ using Tools;
   }
 
   /**
-   * FunctionCall -> MemberExpression ( ArgumentListOpt )
+   * FunctionCall -> PrimaryExpression ( ArgumentListOpt )
    */
   internal class FunctionCall_1 : FunctionCall {
     public FunctionCall_1(Parser yyq) : base(yyq, (PrimaryExpression)yyq.StackAt(3).m_value, (ArgumentListOpt)yyq.StackAt(1).m_value)  {}
